@@ -20,7 +20,7 @@ namespace Soap.Views
 			BindingContext = finalResult;
 		}
 
-		void Tab1(object sender, EventArgs e, StackLayout s)
+		void Tab1(object sender, EventArgs e)
 		{
 			if (Fatty.IsVisible == false)
 			{
@@ -32,7 +32,7 @@ namespace Soap.Views
 			}
 		}
 
-		void Tab2(object sender, EventArgs e, StackLayout s)
+		void Tab2(object sender, EventArgs e)
 		{
 			if (Recipe.IsVisible == false)
 			{
@@ -44,7 +44,7 @@ namespace Soap.Views
 			}
 		}
 
-		void Tab3(object sender, EventArgs e, StackLayout s)
+		void Tab3(object sender, EventArgs e)
 		{
 			if (Lye.IsVisible == false)
 			{
@@ -56,7 +56,7 @@ namespace Soap.Views
 			}
 		}
 
-		void Tab4(object sender, EventArgs e, StackLayout s)
+		void Tab4(object sender, EventArgs e)
 		{
 			if (Quality.IsVisible == false)
 			{
@@ -68,7 +68,7 @@ namespace Soap.Views
 			}
 		}
 
-		void Tab5(object sender, EventArgs e, StackLayout s)
+		void Tab5(object sender, EventArgs e)
 		{
 			if (BenchMark.IsVisible == false)
 			{
