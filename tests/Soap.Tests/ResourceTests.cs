@@ -40,9 +40,13 @@ namespace Soap.Tests
 				var indices = fields.Where (field => field.FieldType == typeof (int) && field.Name.StartsWith (array.Name + "_") && char.IsLower (field.Name [array.Name.Length + 1])).ToList ();
 
 				Assert.Equal (ids.Length, indices.Count);
+				Assert.Equal (ids.OrderBy (id => id), ids);
 				foreach (var index in indices) {
 					var attribute = typeof (Soap.Droid.Resource.Attribute).GetField (index.Name.Substring (array.Name.Length + 1));
-					Assert.Equal (attribute == null ? 0 : (int)attribute.GetValue (null), ids [(int)index.GetValue (null)]);
+					if (attribute == null)
+						Assert.InRange (ids [(int)index.GetValue (null)], 0x01010000, 0x0101FFFF);
+					else
+						Assert.Equal ((int)attribute.GetValue (null), ids [(int)index.GetValue (null)]);
 				}
 			}
 		}
